@@ -260,6 +260,7 @@ namespace ArithmeticsDrill
             resources.ApplyResources(this.cbxUserName, "cbxUserName");
             this.cbxUserName.FormattingEnabled = true;
             this.cbxUserName.Name = "cbxUserName";
+            this.cbxUserName.Leave += new EventHandler(this.cbxUserName_Leave);
             // 
             // lblUserName
             // 
