@@ -89,15 +89,17 @@ namespace ArithmeticsDrill
             else
                 config.AppSettings.Settings[key].Value = val;
             config.Save(ConfigurationSaveMode.Modified);
-            // Without the refresh, getSettings would keep returning the cached values read before
-            // the save.
+            // The refresh renews ConfigurationManager.AppSettings; getSettings reads the file
+            // itself, since Mono ignores the refresh.
             ConfigurationManager.RefreshSection("appSettings");
         }
 
         public static String getSettings(String key)
         {
-            // A missing key gives an empty string, never null.
-            return ConfigurationManager.AppSettings[key] == null ? String.Empty : ConfigurationManager.AppSettings[key];
+            // A missing key gives an empty string, never null. The file is read anew, since Mono
+            // keeps returning the cached AppSettings even after RefreshSection.
+            var setting = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[key];
+            return setting == null ? String.Empty : setting.Value;
         }
     }
 }
