@@ -58,6 +58,9 @@ namespace ArithmeticsDrill
             logger = new Utls();
 
             _ActiveUser = Utls.getSettings(LAST_USER_SETTINGS_KEY);
+            _minOnPause = Utls.getSettings(ON_PAUSE_SETTINGS_KEY).Equals("true");
+            _logAllowed = Utls.getSettings(LOGGING_SETTINGS_KEY).Equals("true");
+            logger.LogFolderName = _ActiveUser;
 
             rand = new Random();
             _font = lblWrongVal.Font;

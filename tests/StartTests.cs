@@ -5,19 +5,17 @@ using Xunit;
 
 namespace ArithmeticsDrill.Tests
 {
-    public class StartTests
+    public class StartTests : UiTest
     {
         [Fact]
         public void MainWindowOpensWithTitleAndMessage()
         {
-            using (var form = new ArithmeticsDrill())
-            {
-                form.Show();
-                Assert.Equal("ArithmeticsDrill", form.Text);
-                Assert.Equal("Click Start button to set drill options and start training.",
-                    form.Controls.Find("txtBoxMessage", true)[0].Text);
-                Assert.True(form.Controls.Find("btnStart", true)[0].Visible);
-            }
+            var form = new ArithmeticsDrill();
+            form.Show();
+            Assert.Equal("ArithmeticsDrill", form.Text);
+            Assert.Equal("Click Start button to set drill options and start training.",
+                Ui.Find<Control>(form, "txtBoxMessage").Text);
+            Assert.True(Ui.Find<Control>(form, "btnStart").Visible);
         }
     }
 }

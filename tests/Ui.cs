@@ -93,4 +93,24 @@ namespace ArithmeticsDrill.Tests
             }
         }
     }
+
+    /// <summary>
+    /// Each test starts with logging off in the settings and ends by closing every window it
+    /// left open, as a user closes them, so the log writer is released.
+    /// </summary>
+    public abstract class UiTest : IDisposable
+    {
+        protected UiTest()
+        {
+            Utls.saveSettings("LogAllowed", "false");
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                form.Close();
+            }
+        }
+    }
 }
