@@ -456,13 +456,13 @@ namespace ArithmeticsDrill
         }
 
         /// <summary>
-        /// This runs once per second from timerAnswer. Each tick adds the running elapsed count to
-        /// _AverageAnswerTime, so three ticks on one question add 1 + 2 + 3 = 6.
+        /// This runs once per second from timerAnswer. Each tick adds one second to the current
+        /// question's elapsed count and to _AverageAnswerTime, the drill's total time.
         /// </summary>
         private void IncreaseProgressBar(object sender, EventArgs e)
         {
             this.lblTimeVal.Text = (++_elapseTime).ToString();
-            _AverageAnswerTime += _elapseTime;
+            _AverageAnswerTime++;
             progressBarTimeLeft.Increment(1);
             if (this.progressBarTimeLeft.Value == this.progressBarTimeLeft.Maximum)
             {

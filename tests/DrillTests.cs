@@ -163,21 +163,27 @@ namespace ArithmeticsDrill.Tests
         [Fact]
         public void FullBarSubmitsTheTypedAnswerAndEndsWithTheResultBox()
         {
+            string user = Ui.NewUser();
             var form = Ui.StartDrill(d =>
             {
                 d.chckBoxAddition.Checked = true;
                 d.numUpDnIterations.Value = 1;
-                d.numUpDnMaxTime.Value = 1;
+                d.numUpDnMaxTime.Value = 2;
+                d.cbxUserName.Text = user;
+                d.chbxDoLog.Checked = true;
             });
             bool resultShown = false;
             Ui.WhenMessageBox(box => { resultShown = true; box.Close(); });
             int sum = int.Parse(Text(form, "lblCalcNum1")) + int.Parse(Text(form, "lblCalcNum2"));
             Ui.Find<TextBox>(form, "txtBoxCalcResult").Text = sum.ToString();
-            Ui.Pump(2.5);
+            Ui.Pump(3.5);
 
             Assert.Equal("Done.", Text(form, "lblCalcNum1"));
             Assert.Equal("1", Text(form, "lblCorrectVal"));
             Assert.True(resultShown);
+            form.Close();
+            // Two ticks on the one answer make two seconds in all.
+            Assert.Contains("Average: 2 seconds per answer.", Ui.ReadLog(user));
         }
 
         [Fact]

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -9,11 +7,6 @@ namespace ArithmeticsDrill.Tests
 {
     public class SessionTests : UiTest
     {
-        static string NewUser()
-        {
-            return "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
-
         /// <summary>Types a name into the user box and moves on to the next box, as a user does.</summary>
         static void TypeUser(DrillSettings d, string name)
         {
@@ -25,7 +18,7 @@ namespace ArithmeticsDrill.Tests
         [Fact]
         public void NewUserJoinsTheSavedListOnceAndShowsInTheTitle()
         {
-            string user = NewUser();
+            string user = Ui.NewUser();
             var form = Ui.StartDrill(d =>
             {
                 d.chckBoxAddition.Checked = true;
@@ -47,7 +40,7 @@ namespace ArithmeticsDrill.Tests
         [Fact]
         public void OptionsComeBackAtTheNextStartAndTheSessionIsLogged()
         {
-            string user = NewUser();
+            string user = Ui.NewUser();
             Utls.saveSettings("LastUser", user);
             Utls.saveSettings("LogAllowed", "false");
             var first = Ui.StartDrill(d =>
@@ -68,7 +61,7 @@ namespace ArithmeticsDrill.Tests
             Assert.Equal(user, Utls.getSettings("LastUser"));
             Assert.Equal("true", Utls.getSettings("MinimizeOnPause"));
             Assert.Equal("true", Utls.getSettings("LogAllowed"));
-            string log = File.ReadAllText(Path.Combine("logs", user, DateTime.Now.ToString("yyyyMMdd") + ".log"));
+            string log = Ui.ReadLog(user);
             Assert.Matches(new Regex("^Drill started.*\nAnswers\nCorrect: 1\nWrong: 0\n.*\n1 Calculations made.\nDrill ended.*"
                 + "\n\nSession ended.*\nSession duration: 0:0:\\d+\nSession started.*\n\n\nSession ended.*\nSession duration.*\n$"), log);
         }

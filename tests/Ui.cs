@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -81,6 +82,17 @@ namespace ArithmeticsDrill.Tests
         public static void WhenMessageBox(Action<Form> act)
         {
             WhenShown(f => !(f is ArithmeticsDrill) && !(f is DrillSettings), act);
+        }
+
+        public static string NewUser()
+        {
+            return "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        /// <summary>Today's log of the user, under the working folder.</summary>
+        public static string ReadLog(string user)
+        {
+            return File.ReadAllText(Path.Combine("logs", user, DateTime.Now.ToString("yyyyMMdd") + ".log"));
         }
 
         public static void Pump(double seconds)
