@@ -131,11 +131,11 @@ namespace ArithmeticsDrill.Tests
             Assert.False(Ui.Key(box, '7'));
             Assert.False(Ui.Key(box, '\b'));
 
-            int sum = int.Parse(Text(form, "lblCalcNum1")) + int.Parse(Text(form, "lblCalcNum2"));
+            int sum = Ui.Sum(form);
             Ui.Answer(form, sum.ToString());
             Assert.Equal("1", Text(form, "lblCorrectVal"));
             Assert.Equal(System.Drawing.Color.Green, Ui.Find<Label>(form, "lblCorrectVal").BackColor);
-            sum = int.Parse(Text(form, "lblCalcNum1")) + int.Parse(Text(form, "lblCalcNum2"));
+            sum = Ui.Sum(form);
             Ui.Answer(form, (sum + 1).ToString());
             Assert.Equal(System.Drawing.Color.Red, Ui.Find<Label>(form, "lblWrongVal").BackColor);
             Ui.Answer(form, string.Empty);
@@ -174,7 +174,7 @@ namespace ArithmeticsDrill.Tests
             });
             bool resultShown = false;
             Ui.WhenMessageBox(box => { resultShown = true; box.Close(); });
-            int sum = int.Parse(Text(form, "lblCalcNum1")) + int.Parse(Text(form, "lblCalcNum2"));
+            int sum = Ui.Sum(form);
             Ui.Find<TextBox>(form, "txtBoxCalcResult").Text = sum.ToString();
             Ui.Pump(3.5);
 

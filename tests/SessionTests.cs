@@ -42,15 +42,13 @@ namespace ArithmeticsDrill.Tests
         {
             string user = Ui.NewUser();
             Utls.saveSettings("LastUser", user);
-            Utls.saveSettings("LogAllowed", "false");
             var first = Ui.StartDrill(d =>
             {
                 d.chckBoxAddition.Checked = true;
                 d.cbxOnPause.Checked = true;
                 d.chbxDoLog.Checked = true;
             });
-            int sum = int.Parse(Ui.Find<Label>(first, "lblCalcNum1").Text) + int.Parse(Ui.Find<Label>(first, "lblCalcNum2").Text);
-            Ui.Answer(first, sum.ToString());
+            Ui.Answer(first, Ui.Sum(first).ToString());
             first.Close();
 
             // A new start, as Program.Main makes it, closed without a drill.

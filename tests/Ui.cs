@@ -8,7 +8,7 @@ namespace ArithmeticsDrill.Tests
 {
     /// <summary>
     /// Drives the windows as a user would: finds controls by name, acts inside modal dialogs and
-    /// types keys into the focused control.
+    /// raises key presses on controls.
     /// </summary>
     static class Ui
     {
@@ -68,6 +68,12 @@ namespace ArithmeticsDrill.Tests
             typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(control, new object[] { e });
             return e.Handled;
+        }
+
+        /// <summary>The sum of the two operands on show.</summary>
+        public static int Sum(ArithmeticsDrill form)
+        {
+            return int.Parse(Find<Label>(form, "lblCalcNum1").Text) + int.Parse(Find<Label>(form, "lblCalcNum2").Text);
         }
 
         /// <summary>Types an answer into the drill's box and presses Enter.</summary>
