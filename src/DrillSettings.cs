@@ -102,9 +102,37 @@ namespace ArithmeticsDrill
                     MessageBoxIcon.Exclamation);
             }
 
-            // The close is vetoed only when no operation is chosen and the dialog is not being
-            // cancelled, which keeps the settings form open until one is picked.
+            // The close is vetoed when no operation is chosen, or when division is chosen and the
+            // ranges hold no exact pair (the draw would never end), and the dialog is not being
+            // cancelled. This keeps the settings form open until the choice can be drilled.
             e.Cancel = string.IsNullOrEmpty(Operation);
+            if (!e.Cancel && Operation.Contains("/") && !hasDivision())
+            {
+                MessageBox.Show("The ranges hold no exact division.", Application.ProductName, MessageBoxButtons.OK,
+                    MessageBoxIcon.Exclamation);
+                e.Cancel = true;
+            }
+        }
+
+        /// <summary>
+        /// True when the ranges hold a pair that a division question accepts: a non-zero divisor
+        /// below the dividend that divides it exactly, e.g. 4 / 2 for the ranges 3...5 and 2...2.
+        /// </summary>
+        private bool hasDivision()
+        {
+            int low1 = (int)Math.Min(this.numUpDnLeftOperMinVal.Value, this.numUpDnLeftOperMaxVal.Value);
+            int high1 = (int)Math.Max(this.numUpDnLeftOperMinVal.Value, this.numUpDnLeftOperMaxVal.Value);
+            int low2 = (int)Math.Min(this.numUpDnRightOperMinVal.Value, this.numUpDnRightOperMaxVal.Value);
+            int high2 = (int)Math.Max(this.numUpDnRightOperMinVal.Value, this.numUpDnRightOperMaxVal.Value);
+            for (int divisor = Math.Max(low2, 1); divisor <= high2; divisor++)
+            {
+                // The smallest multiple of the divisor that is at least twice it and at least low1.
+                if (Math.Max(low1 + divisor - 1, 2 * divisor) / divisor * divisor <= high1)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         private void checkPressedKey(object sender, KeyPressEventArgs e)

@@ -63,6 +63,37 @@ namespace ArithmeticsDrill.Tests
         }
 
         [Fact]
+        public void OkWithDivisionButNoExactPairKeepsTheDialogOpen()
+        {
+            var form = new ArithmeticsDrill();
+            form.Show();
+            bool boxShown = false;
+            Ui.WhenSettingsShown(d =>
+            {
+                Ui.WhenMessageBox(box =>
+                {
+                    boxShown = true;
+                    box.Close();
+                    Ui.WhenSettingsShown(still =>
+                    {
+                        still.numUpDnLeftOperMaxVal.Value = 4;
+                        still.numUpDnLeftOperMinVal.Value = 4;
+                        Ui.Find<Button>(still, "btnOK").PerformClick();
+                    });
+                });
+                // 1 / 1 is the only pair, and a divisor must be below the dividend.
+                d.chckBoxDivision.Checked = true;
+                d.numUpDnLeftOperMaxVal.Value = 1;
+                d.numUpDnLeftOperMinVal.Value = 1;
+                Ui.Find<Button>(d, "btnOK").PerformClick();
+            });
+            Ui.Find<Button>(form, "btnStart").PerformClick();
+
+            Assert.True(boxShown);
+            Assert.Equal("4", Text(form, "lblCalcNum1"));
+        }
+
+        [Fact]
         public void CancelLeavesTheNewWindowAsItWas()
         {
             var form = new ArithmeticsDrill();
