@@ -58,12 +58,12 @@ namespace ArithmeticsDrill
 
         private void setUp()
         {
-            // Stored names are separated by "|"; collapsing "||" drops one empty entry from a
-            // doubled separator, but a leading or trailing separator still yields an empty item.
+            // Stored names are separated by "|"; empty entries, as from no stored names or a
+            // leading, trailing or doubled separator, are not listed.
             string name = Utls.getSettings(USER_SETTINGS_KEY)
                 .Replace("||", "|");
 
-            foreach (string userName in name.Split('|'))
+            foreach (string userName in name.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 this.cbxUserName.Items.Add(userName);
             }
