@@ -25,7 +25,7 @@ namespace ArithmeticsDrill.Tests
                 TypeUser(d, user);
             });
             Assert.Equal("ArithmeticsDrill - " + user, form.Text);
-            Assert.EndsWith("|" + user, Utls.getSettings("Users"));
+            Assert.Equal(user, Utls.getSettings("Users").Split('|').Last());
             Ui.Find<Button>(form, "btnStart").PerformClick();
 
             Ui.Start(form, d =>
@@ -33,7 +33,7 @@ namespace ArithmeticsDrill.Tests
                 Assert.Contains(user, d.cbxUserName.Items.Cast<string>());
                 TypeUser(d, user.ToUpper());
             });
-            Assert.EndsWith("|" + user, Utls.getSettings("Users"));
+            Assert.Equal(user, Utls.getSettings("Users").Split('|').Last());
             Assert.Equal("ArithmeticsDrill - " + user, form.Text, ignoreCase: true);
         }
 
