@@ -11,11 +11,12 @@ namespace ArithmeticsDrill.Tests
             return Ui.Find<Control>(form, name).Text;
         }
 
-        [Fact]
-        public void OkWithoutOperationIsVetoedAndReversedRangeIsStoredLowToHigh()
+        /// <summary>
+        /// Clicks Start, fills the dialog and clicks OK; once the message box that vetoes it is
+        /// closed, the same dialog is still open and mend finishes it. True when the box showed.
+        /// </summary>
+        static bool StartAfterVeto(ArithmeticsDrill form, Action<DrillSettings> fill, Action<DrillSettings> mend)
         {
-            var form = new ArithmeticsDrill();
-            form.Show();
             bool boxShown = false;
             Ui.WhenSettingsShown(d =>
             {
@@ -26,17 +27,30 @@ namespace ArithmeticsDrill.Tests
                     Ui.WhenSettingsShown(still =>
                     {
                         Assert.Same(d, still);
-                        still.chckBoxSubtraction.Checked = true;
-                        still.numUpDnIterations.Value = 3;
-                        still.numUpDnLeftOperMinVal.Value = 9;
-                        still.numUpDnLeftOperMaxVal.Value = 3;
-                        // Enter in a number box acts as OK.
-                        Ui.Key(still.numUpDnLeftOperMaxVal, '\r');
+                        mend(still);
                     });
                 });
+                fill(d);
                 Ui.Find<Button>(d, "btnOK").PerformClick();
             });
             Ui.Find<Button>(form, "btnStart").PerformClick();
+            return boxShown;
+        }
+
+        [Fact]
+        public void OkWithoutOperationIsVetoedAndReversedRangeIsStoredLowToHigh()
+        {
+            var form = new ArithmeticsDrill();
+            form.Show();
+            bool boxShown = StartAfterVeto(form, d => { }, still =>
+            {
+                still.chckBoxSubtraction.Checked = true;
+                still.numUpDnIterations.Value = 3;
+                still.numUpDnLeftOperMinVal.Value = 9;
+                still.numUpDnLeftOperMaxVal.Value = 3;
+                // Enter in a number box acts as OK.
+                Ui.Key(still.numUpDnLeftOperMaxVal, '\r');
+            });
 
             Assert.True(boxShown);
             Assert.Equal("Stop", Text(form, "btnStart"));
@@ -67,27 +81,18 @@ namespace ArithmeticsDrill.Tests
         {
             var form = new ArithmeticsDrill();
             form.Show();
-            bool boxShown = false;
-            Ui.WhenSettingsShown(d =>
+            bool boxShown = StartAfterVeto(form, d =>
             {
-                Ui.WhenMessageBox(box =>
-                {
-                    boxShown = true;
-                    box.Close();
-                    Ui.WhenSettingsShown(still =>
-                    {
-                        still.numUpDnLeftOperMaxVal.Value = 4;
-                        still.numUpDnLeftOperMinVal.Value = 4;
-                        Ui.Find<Button>(still, "btnOK").PerformClick();
-                    });
-                });
                 // 1 / 1 is the only pair, and a divisor must be below the dividend.
                 d.chckBoxDivision.Checked = true;
                 d.numUpDnLeftOperMaxVal.Value = 1;
                 d.numUpDnLeftOperMinVal.Value = 1;
-                Ui.Find<Button>(d, "btnOK").PerformClick();
+            }, still =>
+            {
+                still.numUpDnLeftOperMaxVal.Value = 4;
+                still.numUpDnLeftOperMinVal.Value = 4;
+                Ui.Find<Button>(still, "btnOK").PerformClick();
             });
-            Ui.Find<Button>(form, "btnStart").PerformClick();
 
             Assert.True(boxShown);
             Assert.Equal("4", Text(form, "lblCalcNum1"));
