@@ -27,7 +27,7 @@ namespace ArithmeticsDrill
         private int _MaxNumber2;
         private int _MaxTime;
         private int _setMaxTime;
-        private int _AverageAnswerTime;
+        private int _TotalAnswerTime;
         private int _elapseTime;
 
         TimeSpan _SessionDuration;
@@ -284,9 +284,9 @@ namespace ArithmeticsDrill
             double avg;
             if (_CorrectAnswers + _WrongAnswers > 0)
             {
-                // The average is _AverageAnswerTime divided by the number of answers, rounded to 2
+                // The average is _TotalAnswerTime divided by the number of answers, rounded to 2
                 // places. For example, 30 over 4 answers gives 7.5.
-                avg = Math.Round((double)_AverageAnswerTime / (double)(_CorrectAnswers + _WrongAnswers), 2);
+                avg = Math.Round((double)_TotalAnswerTime / (double)(_CorrectAnswers + _WrongAnswers), 2);
                 if (_logAllowed)
                 {
                     logger.WriteLine(string.Format("Answers\nCorrect: {0}\nWrong: {1}\nAverage: {2} seconds per answer.",
@@ -316,14 +316,14 @@ namespace ArithmeticsDrill
             {
                 MessageBox.Show(string.Format("{0}Total time: {1} sec(s).\n{2} sec(s) per answer.",
                     (_WrongAnswers == 0) ? "Congratulations!\nOnly correct answers!\n\n" : string.Empty,
-                    _AverageAnswerTime, avg),
+                    _TotalAnswerTime, avg),
                     Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
 
             // The counters are reset only after the message box, because it reads them.
             _CorrectAnswers = 0;
             _WrongAnswers = 0;
-            _AverageAnswerTime = 0;
+            _TotalAnswerTime = 0;
             this.lblTimeVal.Text = "0";
         }
 
@@ -457,12 +457,12 @@ namespace ArithmeticsDrill
 
         /// <summary>
         /// This runs once per second from timerAnswer. Each tick adds one second to the current
-        /// question's elapsed count and to _AverageAnswerTime, the drill's total time.
+        /// question's elapsed count and to the drill's _TotalAnswerTime.
         /// </summary>
         private void IncreaseProgressBar(object sender, EventArgs e)
         {
             this.lblTimeVal.Text = (++_elapseTime).ToString();
-            _AverageAnswerTime++;
+            _TotalAnswerTime++;
             progressBarTimeLeft.Increment(1);
             if (this.progressBarTimeLeft.Value == this.progressBarTimeLeft.Maximum)
             {
