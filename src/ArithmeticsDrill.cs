@@ -429,17 +429,17 @@ namespace ArithmeticsDrill
         /// </summary>
         private void txtBoxCalcResult_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 27)
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 this.btnPause.PerformClick();
                 return;
             }
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 AnswerGiven();
                 return;
             }
-            if (e.KeyChar != 8 && (e.KeyChar < 48 || e.KeyChar > 57))
+            if (e.KeyChar != (char)Keys.Back && (e.KeyChar < '0' || e.KeyChar > '9'))
             {
                 e.Handled = true;
             }
