@@ -286,7 +286,7 @@ namespace ArithmeticsDrill
             {
                 // The average is _TotalAnswerTime divided by the number of answers, rounded to 2
                 // places. For example, 30 over 4 answers gives 7.5.
-                avg = Math.Round((double)_TotalAnswerTime / (double)(_CorrectAnswers + _WrongAnswers), 2);
+                avg = Math.Round((double)_TotalAnswerTime / (_CorrectAnswers + _WrongAnswers), 2);
                 if (_logAllowed)
                 {
                     logger.WriteLine(string.Format("Answers\nCorrect: {0}\nWrong: {1}\nAverage: {2} seconds per answer.",
@@ -451,7 +451,7 @@ namespace ArithmeticsDrill
             // With no time limit, the bar uses a 60-tick cycle only as a display. When it fills,
             // it wraps to zero without submitting.
             this.progressBarTimeLeft.Maximum = (_MaxTime == 0) ? 60 : _MaxTime;
-            this.progressBarTimeLeft.Minimum = 0; ;
+            this.progressBarTimeLeft.Minimum = 0;
             this.progressBarTimeLeft.Step = 1;
         }
 
