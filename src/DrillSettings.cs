@@ -60,10 +60,10 @@ namespace ArithmeticsDrill
         {
             // Stored names are separated by "|"; empty entries, as from no stored names or a
             // leading, trailing or doubled separator, are not listed.
-            string name = Utls.getSettings(USER_SETTINGS_KEY)
+            string users = Utls.getSettings(USER_SETTINGS_KEY)
                 .Replace("||", "|");
 
-            foreach (string userName in name.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
+            foreach (string userName in users.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 this.cbxUserName.Items.Add(userName);
             }
