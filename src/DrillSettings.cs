@@ -60,8 +60,7 @@ namespace ArithmeticsDrill
         {
             // Stored names are separated by "|"; empty entries, as from no stored names or a
             // leading, trailing or doubled separator, are not listed.
-            string users = Utls.getSettings(USER_SETTINGS_KEY)
-                .Replace("||", "|");
+            string users = Utls.getSettings(USER_SETTINGS_KEY);
 
             foreach (string userName in users.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
             {
